@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public partial class ToggleAnimationTrigger : MonoBehaviour
+{
+    public void TriggerAnimation(bool value)
+    {
+        // Sets the animator parameter named by animString to the toggle's state.
+        anim.SetBool(animString, value);
+    }
+}
