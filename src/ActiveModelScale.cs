@@ -1,7 +1,11 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 public partial class ActiveModelScale : MonoBehaviour
 {
+    private ObjectManipulation om;
+    public List<Light> lights;
+
     private void Start()
     {
         om = GetComponent<ObjectManipulation>();

@@ -3,6 +3,10 @@ using UnityEngine.UI;
 
 public partial class GameObjectPreview : MonoBehaviour
 {
+    public GameObject prefabInstance;
+    public Color bgColor;
+    private Texture2D preview;
+
     private void OnEnable()
     {
         // Image settles at 512x512 pixels; the sprite rect below must match the size the generator

@@ -3,8 +3,11 @@ using UnityEngine.EventSystems;
 using UnityEngine.Events;
 using UnityEngine.UI;
 
-public partial class HoldButton : MonoBehaviour
+public partial class HoldButton : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 {
+    public UnityEvent OnButtonDown = new UnityEvent();
+    private bool isButtonDown;
+
     public void OnPointerDown(PointerEventData eventData)
     {
         // Stays true until pointer up; releasing elsewhere must still reach this handler.

@@ -1,9 +1,19 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
+using UnityEngine.XR.ARFoundation;
 
 public partial class ObjectManipulation : MonoBehaviour
 {
+    public GameObject prefab, prefabInstance;
+    public Slider scaleSlider;
+    public ARPlaneManager planeManager;
+    public ARPointCloudManager pointManager;
+    public Transform globalPivot;
+    public float rotationSpeed, panSpeed;
+    private Camera cam;
+    private bool objectExists;
+
     public ObjectManipulation()
     {
         this.rotationSpeed = 10f;
