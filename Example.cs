@@ -1,4 +1,4 @@
-// The start: plays the engine and a user through every job.
+// The start: plays the engine and a user.
 using System;
 using UnityEngine;
 using UnityEngine.UI;
@@ -32,18 +32,20 @@ arCamera.SendMessage("OnEnable");
 arCamera.SendMessage("Start");
 
 Console.WriteLine($"preview: {image.sprite.texture.width} px");
+pan.PanInDirection();
+scale.OnScaleChanged(1);
 manipulation.RotateObject(1);
 manipulation.scaleSlider.value = 2;
 manipulation.SpawnObject();
 Transform placed = manipulation.prefabInstance.transform;
-Console.WriteLine($"placed: {placed.position.z:0.##} ahead, scale {placed.localScale.x:0.##}, detecting {manipulation.planeManager.enabled}, trackables {GameObject.Find("Trackables") != null}");
+Console.WriteLine($"placed: {placed.position.z:0.##} ahead, scale {placed.localScale.x}, detecting {manipulation.planeManager.enabled}, trackables {GameObject.Find("Trackables") != null}");
 manipulation.scaleSlider.value = 0.5f;
 scale.OnScaleChanged(manipulation.scaleSlider.value);
 Light light = placed.GetComponent<Light>();
-Console.WriteLine($"scaled: {placed.localScale.x:0.##}, light {light.intensity:0.##} over {light.range:0.##}");
+Console.WriteLine($"scaled: {placed.localScale.x}, light {light.intensity} over {light.range}");
 manipulation.RotateObject(-1);
 manipulation.RotateObject(-1);
-Console.WriteLine($"turned: {placed.eulerAngles.y:0.##}");
+Console.WriteLine($"turned: {placed.eulerAngles.y}");
 hold.OnPointerDown(null);
 for (int frame = 0; frame < 3; frame++)
 {
@@ -53,7 +55,7 @@ hold.OnPointerUp(null);
 arCamera.SendMessage("Update");
 Console.WriteLine($"panned: {placed.position.x:0.##} right");
 manipulation.AdjustPanSpeed(-5);
-Console.WriteLine($"pan speed: {manipulation.panSpeed:0.##}");
+Console.WriteLine($"pan speed: {manipulation.panSpeed}");
 toggle.anim = placed.GetComponent<Animator>();
 toggle.TriggerAnimation(true);
 Console.WriteLine($"animating: {toggle.anim.GetBool("Spin")}");

@@ -17,6 +17,10 @@ public partial class ActiveModelScale : MonoBehaviour
     /// </summary>
     public void OnScaleChanged(float value)
     {
+        if(om.prefabInstance == null)
+        {
+            return;
+        }
         om.prefabInstance.transform.localScale = Vector3.one * value;
 
         foreach(Light light in lights)

@@ -30,7 +30,8 @@ public partial class ObjectManipulation : MonoBehaviour
         // Only one placed model exists at a time; the old one is removed before a new raycast.
         if (this.objectExists)
         {
-            Object.Destroy(this.prefabInstance);
+            Object.DestroyImmediate(this.prefabInstance);
+            this.objectExists = false;
         }
         // Casts through the screen centre, where the model is placed on whatever surface is hit.
         Ray ray = Camera.main.ScreenPointToRay(new Vector3((float) (Screen.width / 2), (float) (Screen.height / 2)));
@@ -61,6 +62,10 @@ public partial class ObjectManipulation : MonoBehaviour
 
     public void MoveInstance(Vector3 direction)
     {
+        if (this.prefabInstance == null)
+        {
+            return;
+        }
         Vector3 forward = Camera.main.transform.forward;
         // Flattening the camera forward keeps panning horizontal; looking straight down yields a
         // zero vector.

@@ -1,4 +1,4 @@
-// Stand-ins for Unity's UI and events, AR Foundation and RuntimePreviewGenerator (a renderer: draws nothing).
+// Stand-ins for Unity UI, events, AR Foundation and RuntimePreviewGenerator (draws nothing).
 using UnityEngine;
 
 namespace UnityEngine.UI
@@ -16,12 +16,7 @@ namespace UnityEngine.EventSystems
 
 namespace UnityEngine.Events
 {
-    public class UnityEvent
-    {
-        private System.Action calls;
-        public void AddListener(System.Action call) => calls += call;
-        public void Invoke() => calls?.Invoke();
-    }
+    public class UnityEvent { private System.Action calls; public void AddListener(System.Action call) => calls += call; public void Invoke() => calls?.Invoke(); }
 }
 
 namespace UnityEngine.XR.ARFoundation
