@@ -34,11 +34,10 @@ public partial class ObjectManipulation : MonoBehaviour
             this.objectExists = false;
         }
         // Casts through the screen centre, where the model is placed on whatever surface is hit.
-        Ray ray = Camera.main.ScreenPointToRay(new Vector3((float) (Screen.width / 2), (float) (Screen.height / 2)));
+        Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2));
         if (Physics.Raycast(ray, out RaycastHit info, 3.40282347E+38f))
         {
-            GameObject prefabInstance = Object.Instantiate<GameObject>(this.prefab, info.point, Quaternion.identity);
-            this.prefabInstance = prefabInstance;
+            this.prefabInstance = Object.Instantiate(this.prefab, info.point, Quaternion.identity);
             this.objectExists = true;
             this.prefabInstance.transform.localScale = Vector3.one * this.scaleSlider.value;
             this.planeManager.enabled = false;
@@ -48,7 +47,7 @@ public partial class ObjectManipulation : MonoBehaviour
             Object.Destroy(GameObject.Find("Trackables"));
         }
         // Collects lights even when the raycast misses, so scaling still updates them.
-        base.GetComponent<ActiveModelScale>().lights = new List<Light>(Object.FindObjectsOfType<Light>());
+        GetComponent<ActiveModelScale>().lights = new List<Light>(Object.FindObjectsOfType<Light>());
     }
 
     public void RotateObject(int direction)
@@ -79,8 +78,6 @@ public partial class ObjectManipulation : MonoBehaviour
     public void AdjustPanSpeed(float amountToChange)
     {
         // Subtracts the amount, so a negative argument speeds up; result stays within 0.1 to 2.
-        float num = this.panSpeed - amountToChange;
-        float num1 = Mathf.Clamp(num, 0.1f, 2f);
-        this.panSpeed = num1;
+        this.panSpeed = Mathf.Clamp(this.panSpeed - amountToChange, 0.1f, 2f);
     }
 }
