@@ -35,7 +35,7 @@ public partial class ObjectManipulation : MonoBehaviour
         }
         // Casts through the screen centre, where the model is placed on whatever surface is hit.
         Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2));
-        if (Physics.Raycast(ray, out RaycastHit info, 3.40282347E+38f))
+        if (Physics.Raycast(ray, out RaycastHit info, float.MaxValue))
         {
             this.prefabInstance = Object.Instantiate(this.prefab, info.point, Quaternion.identity);
             this.objectExists = true;
