@@ -73,7 +73,13 @@ public class GameObject : Object
         components.Add(component);
         return component;
     }
-    public void SendMessage(string methodName) => components.ForEach(component => component.GetType().GetMethod(methodName, BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(component, null));
+    public void SendMessage(string methodName)
+    {
+        foreach (Component component in components)
+        {
+            component.GetType().GetMethod(methodName, BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(component, null);
+        }
+    }
 }
 
 public class Component : Object
@@ -87,13 +93,26 @@ public class Transform : Component
 {
     public Vector3 position, eulerAngles, localScale = Vector3.one, forward = new Vector3(0, 0, 1);
     public void Rotate(float xAngle, float yAngle, float zAngle, Space relativeTo) => eulerAngles += new Vector3(xAngle, yAngle, zAngle);
-    public void Translate(Vector3 translation, Transform relativeTo) => position += new Vector3(relativeTo.forward.z, 0, -relativeTo.forward.x) * translation.x + new Vector3(0, translation.y) + relativeTo.forward * translation.z;
+    public void Translate(Vector3 translation, Transform relativeTo)
+    {
+        Vector3 forward = relativeTo.forward;
+        position += new Vector3(forward.z, 0, -forward.x) * translation.x + new Vector3(0, translation.y) + forward * translation.z;
+    }
 }
 
 public class Behaviour : Component { public bool enabled = true; }
 public class MonoBehaviour : Behaviour { }
 public class Light : Behaviour { public float intensity, range; }
-public class Camera : Behaviour { public static Camera main => FindObjectsOfType<Camera>()[0]; public Ray ScreenPointToRay(Vector3 pos) => new Ray { origin = transform.position, direction = transform.forward }; }
-public class Animator : Behaviour { private Dictionary<string, bool> bools = new Dictionary<string, bool>(); public void SetBool(string name, bool value) => bools[name] = value; public bool GetBool(string name) => bools.GetValueOrDefault(name); }
+public class Camera : Behaviour
+{
+    public static Camera main => FindObjectsOfType<Camera>()[0];
+    public Ray ScreenPointToRay(Vector3 pos) => new Ray { origin = transform.position, direction = transform.forward };
+}
+public class Animator : Behaviour
+{
+    private Dictionary<string, bool> bools = new Dictionary<string, bool>();
+    public void SetBool(string name, bool value) => bools[name] = value;
+    public bool GetBool(string name) => bools.GetValueOrDefault(name);
+}
 public class Texture2D : Object { public int width; public Texture2D(int width, int height) => this.width = width; }
 public class Sprite : Object { public Texture2D texture; public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite { texture = texture }; }
